@@ -31,14 +31,14 @@ public class DivisionTests
     Assert.Contains("ПК B  =0010", output);
     Assert.Contains("МОК B =1101", output);
     Assert.Contains("МДК B =1110", output);
-    Assert.EndsWith("ОТВЕТ:\n0,10|0", output);
+    Assert.EndsWith("ОТВЕТ:\n 0,10|0", output);
   }
 
   [Fact]
   public void SignMarkerIsExclusiveOrOfSigns()
   {
-    Assert.Contains("-~~~~~~~~~~~~", Run("-3", "4"));
-    Assert.Contains("\n ~~~~~~~~~~~~", Run("-3", "-4"));
+    Assert.Contains("ОТВЕТ:\n-0,110|0", Run("-3", "4"));
+    Assert.Contains("ОТВЕТ:\n 0,110|0", Run("-3", "-4"));
   }
 
   [Fact]

@@ -168,6 +168,11 @@ PABCSystem.PABCSystem.Readln();
 PABCSystem.PABCSystem.Write("Введите делитель: ");
 PABCSystem.PABCSystem.Read(ref Divisor);
 PABCSystem.PABCSystem.Readln();
+if (Divisor == 0)
+{
+PABCSystem.PABCSystem.writeln("Ошибка: делитель не может быть равен нулю");
+return;
+}
 IsNegative = false;
 // The first two assignments set the flag if either number is negative. The line after clears it
 // when both are, so the result is an exclusive or of the two signs.
@@ -275,9 +280,9 @@ CRT.CRT.ReadKey();
 }
 // Replaces the last digit with one taken from the sign of the final remainder.
 res[res.Length - 1] = (operand[0] != 0) ? 0 : 1;
-PABCSystem.PABCSystem.Write((object)(IsNegative ? '-' : ' '));
 PABCSystem.PABCSystem.writeln("~~~~~~~~~~~~");
 PABCSystem.PABCSystem.writeln("ОТВЕТ:");
+PABCSystem.PABCSystem.Write((object)(IsNegative ? '-' : ' '));
 for (LoopIndex = 0; LoopIndex <= res.Length - 2; LoopIndex++)
 {
 // Each step increments ShiftCount, so it equals res.Length. The comma therefore lands after the
