@@ -30,14 +30,14 @@ public static int[] operand;
 public static int[] res;
 public static object[] HeaderBinaryA;
 public static object[] AddMdkHeader;
-public static object[] LogOddRemainder;
+public static object[] LogPositiveRemainder;
 public static object[] LogShift;
 public static object[] LogAddMdk;
 public static object[] LogRemainder;
-public static object[] LogEvenRemainder;
-public static object[] LogShiftEven;
+public static object[] LogNegativeRemainder;
+public static object[] LogShiftAfterNegative;
 public static object[] LogAddPk;
-public static object[] LogRemainderEven;
+public static object[] LogRemainderAfterPk;
 public static bool IsInitialized;
 /// <summary>
 /// Builds digits with two leading sign digits, 0 for positive and 1 for negative, then the
@@ -221,11 +221,11 @@ System.Array.Resize(ref res, Step);
 // remainder is never restored.
 if (operand[0] == 0)
 {
-System.Array.Resize(ref LogOddRemainder, 3);
-LogOddRemainder[0] = "  ";
-LogOddRemainder[1] = masToString(operand);
-LogOddRemainder[2] = " ОСТ > 0, прибавляем 1 к результату";
-PABCSystem.PABCSystem.writeln(LogOddRemainder);
+System.Array.Resize(ref LogPositiveRemainder, 3);
+LogPositiveRemainder[0] = "  ";
+LogPositiveRemainder[1] = masToString(operand);
+LogPositiveRemainder[2] = " ОСТ > 0, прибавляем 1 к результату";
+PABCSystem.PABCSystem.writeln(LogPositiveRemainder);
 res[Step - 1] = 1;
 shift(operand);
 System.Array.Resize(ref LogShift, 3);
@@ -249,18 +249,18 @@ PABCSystem.PABCSystem.writeln(LogRemainder);
 }
 else
 {
-System.Array.Resize(ref LogEvenRemainder, 3);
-LogEvenRemainder[0] = "  ";
-LogEvenRemainder[1] = masToString(operand);
-LogEvenRemainder[2] = " ОСТ < 0, прибавляем 0 к результату";
-PABCSystem.PABCSystem.writeln(LogEvenRemainder);
+System.Array.Resize(ref LogNegativeRemainder, 3);
+LogNegativeRemainder[0] = "  ";
+LogNegativeRemainder[1] = masToString(operand);
+LogNegativeRemainder[2] = " ОСТ < 0, прибавляем 0 к результату";
+PABCSystem.PABCSystem.writeln(LogNegativeRemainder);
 res[Step - 1] = 0;
 shift(operand);
-System.Array.Resize(ref LogShiftEven, 3);
-LogShiftEven[0] = "  ";
-LogShiftEven[1] = masToString(operand);
-LogShiftEven[2] = " <- СДВИГ ";
-PABCSystem.PABCSystem.writeln(LogShiftEven);
+System.Array.Resize(ref LogShiftAfterNegative, 3);
+LogShiftAfterNegative[0] = "  ";
+LogShiftAfterNegative[1] = masToString(operand);
+LogShiftAfterNegative[2] = " <- СДВИГ ";
+PABCSystem.PABCSystem.writeln(LogShiftAfterNegative);
 ShiftCount++;
 System.Array.Resize(ref LogAddPk, 3);
 LogAddPk[0] = "+ ";
@@ -269,11 +269,11 @@ LogAddPk[2] = " ПК";
 PABCSystem.PABCSystem.writeln(LogAddPk);
 AddOperands(operand, BinaryB);
 PABCSystem.PABCSystem.writeln("___________________________");
-System.Array.Resize(ref LogRemainderEven, 3);
-LogRemainderEven[0] = "  ";
-LogRemainderEven[1] = masToString(operand);
-LogRemainderEven[2] = " ОСТ";
-PABCSystem.PABCSystem.writeln(LogRemainderEven);
+System.Array.Resize(ref LogRemainderAfterPk, 3);
+LogRemainderAfterPk[0] = "  ";
+LogRemainderAfterPk[1] = masToString(operand);
+LogRemainderAfterPk[2] = " ОСТ";
+PABCSystem.PABCSystem.writeln(LogRemainderAfterPk);
 }
 Step++;
 CRT.CRT.ReadKey();
