@@ -144,7 +144,6 @@ if (operand1[0] >= 2) operand1[0] = 0;
 /// </summary>
 public static void shift(int[] operand1)
 {
-operand1[0] = operand[1];
 for (int a = 0; a <= operand1.Length - 2; a++)
 {
 operand1[a] = operand1[a + 1];
