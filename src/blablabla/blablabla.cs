@@ -172,9 +172,8 @@ if (Divisor == 0)
 PABCSystem.PABCSystem.writeln("Ошибка: делитель не может быть равен нулю");
 return;
 }
-IsNegative = false;
-// The first two assignments set the flag if either number is negative. The line after clears it
-// when both are, so the result is an exclusive or of the two signs.
+// The first assignment sets the flag if either number is negative. The line after clears it when
+// both are, so the result is an exclusive or of the two signs.
 IsNegative = (Dividend < 0) || (Divisor < 0);
 if ((Divisor < 0) && (Dividend < 0)) IsNegative = false;
 // Both magnitudes are converted from absolute values, so both codes always start with 00.
@@ -281,7 +280,7 @@ CRT.CRT.ReadKey();
 res[res.Length - 1] = (operand[0] != 0) ? 0 : 1;
 PABCSystem.PABCSystem.writeln("~~~~~~~~~~~~");
 PABCSystem.PABCSystem.writeln("ОТВЕТ:");
-PABCSystem.PABCSystem.Write((object)(IsNegative ? '-' : ' '));
+PABCSystem.PABCSystem.Write(IsNegative ? '-' : ' ');
 for (LoopIndex = 0; LoopIndex <= res.Length - 2; LoopIndex++)
 {
 // Each step increments ShiftCount, so it equals res.Length. The comma therefore lands after the
